@@ -29,7 +29,9 @@ namespace Duck.Virtual.Users.Messenger
             StringBuilder messengerPacket = new StringBuilder(Motto + Convert.ToChar(2) + Encoding.encodeVL64(200) + Encoding.encodeVL64(600) + Encoding.encodeVL64(BuddyIDs.Length));
             foreach (int BuddyID in BuddyIDs)
             {
+                messengerPacket.Append(Encoding.encodeVL64(BuddyID));
             }
+            User.sendData(messengerPacket.ToString());
         }
         #endregion
         #region Public Methods
